@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -39,6 +38,13 @@ namespace TestGame
             screenManager.AddScreen(new BackgroundScreen("ExistenceForum", true));
             screenManager.AddScreen(new TestMenuScreen());
             base.Initialize();
+        }
+
+        protected override void Update(GameTime gameTime)
+        {
+            // The mouse state is read once a frame, before the screens use it.
+            Input.Update();
+            base.Update(gameTime);
         }
 
         protected override void Draw(GameTime gameTime)

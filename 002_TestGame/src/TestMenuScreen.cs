@@ -24,13 +24,13 @@ namespace TestGame
             AddItem(item2);
         }
 
-        private void item1_OnButtonSelect(object sender, MenuObjectEventArgs e)
+        private void item1_OnButtonSelect(object sender, MenuItemEventArgs e)
         {
             // Selecting play swaps this menu for the level, so the menu is not left underneath it.
             screenManager.AddScreen(new TestGameScreen());
             screenManager.RemoveScreen(this);
         }
-        private void item2_OnButtonSelect(object sender, MenuObjectEventArgs e)
+        private void item2_OnButtonSelect(object sender, MenuItemEventArgs e)
         {
             // Closing asks first; the game exits only if the confirmation raises OnConfirm.
             ConfirmMessageScreen confirmScreen = new ConfirmMessageScreen("Close the game?");
