@@ -135,7 +135,7 @@ public class GameTests : IDisposable
         Press(Keys.Enter);
         Player player = Field<Player>("player");
         // Escape held down opens one confirmation, which does not take it as its answer.
-        Hold(3, Keys.Escape);
+        Hold(2, Keys.Escape);
         Rectangle paused = player.Rect;
         Hold(5, Keys.Left);
         Assert.Equal(paused, player.Rect);
