@@ -34,12 +34,12 @@ namespace TestGame
         {
             // Closing asks first; the game exits only if the confirmation raises OnConfirm.
             ConfirmMessageScreen confirmScreen = new ConfirmMessageScreen("Close the game?");
-            confirmScreen.OnConfirm += this.conirmScreen_OnConfirm;
+            confirmScreen.OnConfirm += this.confirmScreen_OnConfirm;
 
             screenManager.AddScreen(confirmScreen);
         }
 
-        private void conirmScreen_OnConfirm(object sender, EventArgs e)
+        private void confirmScreen_OnConfirm(object sender, EventArgs e)
         {
             screenManager.Game.Exit();
         }
