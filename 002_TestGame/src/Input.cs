@@ -25,8 +25,8 @@ namespace TestGame
             LeftMouseButtonPressed = _previousMouseState.LeftButton == ButtonState.Released && _currentMouseState.LeftButton == ButtonState.Pressed;
 
             MousePosition = new Vector2(
-                (float)_currentMouseState.X,
-                (float)_currentMouseState.Y);
+                _currentMouseState.X,
+                _currentMouseState.Y);
         }
 
         /// <summary>
